@@ -32,7 +32,13 @@ namespace expl
                 }
             }
             listBox.DoubleClick += Choose;
-            listBox.KeyDown += (sender, e) => { if (e.KeyCode == Keys.Enter) Choose(sender, e); };
+            listBox.KeyDown += (sender, e) =>
+            {
+                if (e.KeyCode == Keys.Enter)
+                {
+                    Choose(sender, e);
+                }
+            };
             Controls.Add(listBox);
         }
 
