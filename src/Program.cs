@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Text.RegularExpressions;
-using System.Security.Permissions;
 
 namespace expl
 {
